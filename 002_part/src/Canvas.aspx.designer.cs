@@ -1,0 +1,4 @@
+public partial class Admin_Canvas
+{
+    protected global::controls_admin_canvas canvas1;
+}

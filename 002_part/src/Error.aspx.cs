@@ -1,0 +1,18 @@
+using System;
+
+using framework_library;
+
+/// <summary>
+/// Error page
+/// </summary>
+public partial class Error : System.Web.UI.Page
+{
+    /// <summary>
+    /// Handles the Load event of the Page control.
+    /// </summary>
+    /// <param name="sender">The source of the event.</param>
+    /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
+    protected void Page_Load(object sender, EventArgs e)
+    {
+    }
+}

@@ -1,0 +1,4 @@
+public partial class Admin_Gallery
+{
+    protected global::controls_admin_gallery gallery1;
+}

@@ -1,0 +1,4 @@
+public partial class Admin_Promotions
+{
+    protected global::controls_admin_promotions promotions;
+}

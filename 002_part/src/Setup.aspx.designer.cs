@@ -1,0 +1,4 @@
+public partial class Admin_Setup
+{
+    protected global::controls_admin_setup setup1;
+}

@@ -1,0 +1,4 @@
+public partial class Admin_Banners
+{
+    protected global::controls_admin_banners banners1;
+}

@@ -1,0 +1,4 @@
+public partial class Cart
+{
+    protected global::controls_module_cart cart1;
+}

@@ -1,0 +1,4 @@
+public partial class Debtors_Practices
+{
+    protected global::controls_debtors_practices practices1;
+}

@@ -1,0 +1,4 @@
+public partial class Admin_ProductBrands
+{
+    protected global::controls_admin_productBrands productBrands1;
+}

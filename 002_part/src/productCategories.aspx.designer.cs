@@ -1,0 +1,4 @@
+public partial class Admin_ProductCategories
+{
+    protected global::controls_admin_productCategories productCategories1;
+}

@@ -1,0 +1,4 @@
+public partial class Products
+{
+    protected global::controls_module_products products1;
+}

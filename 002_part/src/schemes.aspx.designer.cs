@@ -1,0 +1,4 @@
+public partial class Debtors_Schemes
+{
+    protected global::controls_debtors_schemes schemes1;
+}

@@ -1,0 +1,4 @@
+public partial class Search
+{
+    protected global::controls_module_search search1;
+}

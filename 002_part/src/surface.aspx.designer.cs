@@ -1,0 +1,4 @@
+public partial class Admin_Surface
+{
+    protected global::controls_admin_surface surface1;
+}
