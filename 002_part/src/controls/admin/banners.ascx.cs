@@ -1,0 +1,3 @@
+public partial class controls_admin_banners : System.Web.UI.UserControl
+{
+}

@@ -1,0 +1,3 @@
+public partial class controls_admin_productBrands : System.Web.UI.UserControl
+{
+}

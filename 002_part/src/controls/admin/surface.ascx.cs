@@ -1,0 +1,3 @@
+public partial class controls_admin_surface : System.Web.UI.UserControl
+{
+}

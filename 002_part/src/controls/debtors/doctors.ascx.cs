@@ -1,0 +1,3 @@
+public partial class controls_debtors_doctors : System.Web.UI.UserControl
+{
+}

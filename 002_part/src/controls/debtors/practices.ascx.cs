@@ -1,0 +1,3 @@
+public partial class controls_debtors_practices : System.Web.UI.UserControl
+{
+}

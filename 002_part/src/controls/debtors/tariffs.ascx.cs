@@ -1,0 +1,3 @@
+public partial class controls_debtors_tariffs : System.Web.UI.UserControl
+{
+}

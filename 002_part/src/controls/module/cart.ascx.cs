@@ -1,0 +1,3 @@
+public partial class controls_module_cart : System.Web.UI.UserControl
+{
+}

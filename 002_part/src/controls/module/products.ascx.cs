@@ -1,0 +1,3 @@
+public partial class controls_module_products : System.Web.UI.UserControl
+{
+}

@@ -1,0 +1,3 @@
+public partial class controls_module_search : System.Web.UI.UserControl
+{
+}

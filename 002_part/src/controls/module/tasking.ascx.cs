@@ -1,0 +1,3 @@
+public partial class controls_module_tasking : System.Web.UI.UserControl
+{
+}
