@@ -23,7 +23,7 @@ public partial class Admin_Surface : System.Web.UI.Page
                 Response.Redirect("/admin", false);
             else
                 if (!Page.IsPostBack && !handler.ValidatePermission(Page.AppRelativeVirtualPath))
-                    Response.Redirect("Admin.aspx");
+                    Response.Redirect("Admin.aspx", false);
         }
         catch (Exception ex)
         {
