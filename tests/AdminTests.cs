@@ -29,9 +29,13 @@ public class AdminTests
         Site.Fresh();
         long id = Site.AddUser("admin", "secret", 1);
 
-        Assert.EndsWith("/admin", new Browser().Get("banners.aspx").Location);
+        var visitor = new Browser().Get("banners.aspx");
+        Assert.EndsWith("/admin", visitor.Location);
+        Assert.DoesNotContain("<h1>", visitor.Body);
+        Assert.DoesNotContain("<h1>", visitor.Get("medAdmins.aspx").Body);
         var browser = new Browser().SignIn("admin", "secret");
         Assert.EndsWith("/Admin.aspx", browser.Get("banners.aspx").Location);
+        Assert.DoesNotContain("<h1>", browser.Body);
         Site.Sql("INSERT INTO pal_permission (userId, page) VALUES (@p0, '~/banners.aspx')", id);
         Assert.Equal(HttpStatusCode.OK, browser.Get("banners.aspx").Status);
     }

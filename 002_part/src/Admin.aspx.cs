@@ -18,6 +18,6 @@ public partial class Admin : System.Web.UI.Page
     {
         // Check active session
         if (!utils.verifySession("user"))
-            Response.Redirect("/admin", false);
+            Response.Redirect("/admin");
     }
 }

@@ -19,7 +19,7 @@ public partial class Admin_Canvas : System.Web.UI.Page
         if (!utils.verifySession("user"))
         {
             // Redirect to login
-            Response.Redirect("/admin", false);
+            Response.Redirect("/admin");
             return;
         }
 

@@ -20,7 +20,7 @@ public partial class Admin_Setup : System.Web.UI.Page
             // Check active session
             if (!utils.verifySession("user"))
                 // Redirect to login
-                Response.Redirect("/admin", false);
+                Response.Redirect("/admin");
             else
                 // Check for post back
                 if (!Page.IsPostBack)
@@ -30,10 +30,10 @@ public partial class Admin_Setup : System.Web.UI.Page
 
                     // Check for setup user
                     if (!user.isSetup)
-                        Response.Redirect("/admin", false);
+                        Response.Redirect("/admin");
                 }
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
         {
             exception.HandleException("Admin_Content:", System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message, Session["user"]);
             Response.Redirect("/error", false);

@@ -19,7 +19,7 @@ public partial class Admin_Support : System.Web.UI.Page
         {
             // Check active session
             if (!utils.verifySession("user"))
-                Response.Redirect("/admin", false);
+                Response.Redirect("/admin");
             else
             {
                 oUser user = (oUser)Session["user"];
@@ -27,7 +27,7 @@ public partial class Admin_Support : System.Web.UI.Page
             }
 
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
         {
             exception.HandleException("Admin_Content:", System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message, Session["user"]);
             Response.Redirect("/error", false);

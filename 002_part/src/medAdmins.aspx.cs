@@ -18,7 +18,7 @@ public partial class Debtors_MedAdmins : System.Web.UI.Page
         // Check active session
         if (!utils.verifySession("user"))
         {
-            Response.Redirect("/admin", false);
+            Response.Redirect("/admin");
             return;
         }
 

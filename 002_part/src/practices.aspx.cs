@@ -20,12 +20,12 @@ public partial class Debtors_Practices : System.Web.UI.Page
             // Check active session
             if (!utils.verifySession("user"))
                 // Redirect to login
-                Response.Redirect("/admin", false);
+                Response.Redirect("/admin");
             else
                 if (!Page.IsPostBack && !handler.ValidatePermission(Page.AppRelativeVirtualPath))
-                    Response.Redirect("Admin.aspx", false);
+                    Response.Redirect("Admin.aspx");
         }
-        catch (Exception ex)
+        catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
         {
             exception.HandleException("Admin_Content:", System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message, Session["user"]);
             Response.Redirect("/error", false);
