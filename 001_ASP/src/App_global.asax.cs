@@ -138,6 +138,9 @@ namespace ASP
                 client.Dispose();
             }
 
+            // Puts the item back once the cache lets go of it (this callback runs inside the cache's
+            // lock), so the job runs again after another 60 minutes
+            System.Threading.ThreadPool.QueueUserWorkItem(delegate { AddItemToCache(this, EventArgs.Empty); });
         }
 
         /***********************************************************/
@@ -150,11 +153,11 @@ namespace ASP
             onRemove = new CacheItemRemovedCallback(this.RemovedCallback);
             // Add only when the key is absent, so a second call while the item is still cached
             // keeps the original expiry and callback.
-            if (HttpContext.Current.Cache[DummyCacheItemKey] == null)
+            if (HttpRuntime.Cache[DummyCacheItemKey] == null)
             {
                 // Fires RemovedCallback after a fixed 60 minutes, or earlier if the cache evicts
                 // the item for any other reason.
-                HttpContext.Current.Cache.Add(
+                HttpRuntime.Cache.Add(
                     DummyCacheItemKey, "Value", null,
                         DateTime.Now.AddMinutes(60),
                         System.Web.Caching.Cache.NoSlidingExpiration,
