@@ -177,7 +177,7 @@ public partial class _Default : System.Web.UI.Page
             int canvasId = -1;
 
             // Initiate task
-            string snapName = "canvas" + canvasId + "_tmp" + DateTime.Now.ToString("yyyyMMddhhmmssff");
+            string snapName = "canvas" + canvasId + "_tmp" + DateTime.Now.ToString("yyyyMMddHHmmssff");
             Session["overlaySnapshotName"] = snapName;
             Session["overlayCanvasId"] = canvasId;
             ScriptManager.RegisterStartupScript(Page, Page.GetType(), "myHomeSnap", "CaptureSnapshot('" + snapName + "');", true);
