@@ -5,7 +5,7 @@
 set -e
 cd "$(dirname "$0")"
 port=${1:-8080}
-root=$(realpath "${WEBROOT:-002_part/src}")
+root=$(realpath "${WEBROOT:-site}")
 dotnet build site.csproj -nologo -v q
 [ -f "$root/App_Data/site.db" ] || sqlite3 "$root/App_Data/site.db" < "$root/App_Data/schema.sql"
 printf '<appSettings>\n  <add key="WebAddy" value="http://127.0.0.1:%s/" />\n</appSettings>\n' "$port" > "$root/App_Data/local.config"

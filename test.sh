@@ -5,7 +5,7 @@ set -e
 cd "$(dirname "$0")"
 dotnet build site.csproj -nologo -v q
 export WEBROOT=$(mktemp -d) SITE_URL=http://127.0.0.1:8180/
-cp -r 002_part/src/. "$WEBROOT"
+cp -r site/. "$WEBROOT"
 rm -f "$WEBROOT"/App_Data/{site.db,local.config,error.log}
 log=$(mktemp)
 ./start.sh 8180 > "$log" 2>&1 &

@@ -17,7 +17,7 @@ using Xunit;
 static class Site
 {
     public static readonly string Url = Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8080/";
-    public static readonly string Root = Environment.GetEnvironmentVariable("WEBROOT") ?? "../../../../002_part/src";
+    public static readonly string Root = Environment.GetEnvironmentVariable("WEBROOT") ?? "../../../../site";
 
     public static object Sql(string sql, params object[] args) => SqlIn(Path.Combine(Root, "App_Data/site.db"), sql, args);
 
