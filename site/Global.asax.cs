@@ -130,7 +130,7 @@ namespace ASP
             {
                 // Posts an empty body to the configured address; the reply is discarded and
                 // failures are ignored.
-                string response = client.UploadString(System.Configuration.ConfigurationManager.AppSettings["WebAddy"], string.Empty);
+                client.UploadString(System.Configuration.ConfigurationManager.AppSettings["WebAddy"], string.Empty);
             }
             catch (Exception ex) { /* ignore */ }
             finally
